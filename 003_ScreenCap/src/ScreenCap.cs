@@ -89,6 +89,11 @@ namespace ScreenCap
                 File.Delete(appdata + "data_bak.db");
             }
 
+            if (!File.Exists(appdata + "data.db"))
+            {
+                UtworzBaze();
+            }
+
             WczytajBaze();
             WczytajUstawienia();
             NasluchujKlawiszaCaly();
@@ -107,6 +112,17 @@ namespace ScreenCap
             {
                 this.Hide();
             }
+        }
+
+        private void UtworzBaze() //Tworzy data.db ze schematu data.sql dostarczanego z programem
+        {
+            Directory.CreateDirectory(appdata);
+            var sqlite_conn = new SQLiteConnection("Data Source=" + appdata + "data.db;Version=3;New=True;Compress=True;");
+            sqlite_conn.Open();
+            SQLiteCommand cmd = sqlite_conn.CreateCommand();
+            cmd.CommandText = File.ReadAllText(lokalny + "data.sql");
+            cmd.ExecuteNonQuery();
+            sqlite_conn.Close();
         }
 
         public void WczytajBaze()
@@ -286,7 +302,7 @@ namespace ScreenCap
             }
 
             Keys key_caly = (Keys)Enum.Parse(typeof(Keys), przycisk_caly);
-            Modifiers_caly modifiers_caly = Modifiers_caly.None;
+            Modifiers_caly modifiers_caly = Modifiers_caly.NoMod;
 
             try
             {
@@ -307,7 +323,7 @@ namespace ScreenCap
             }
 
             Keys key = (Keys)Enum.Parse(typeof(Keys), przycisk_region);
-            Modifiers modifiers = Modifiers.None;
+            Modifiers modifiers = Modifiers.NoMod;
 
             try
             {
