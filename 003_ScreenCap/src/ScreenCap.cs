@@ -368,7 +368,7 @@ namespace ScreenCap
 
             Image img = SnippingTool.Image;
 
-            img.Save(Zdjecia + "Screenshot\\" + yearmonth + "\\" + date + "_" + date2 + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+            img.Save(Path.GetFullPath(Zdjecia + "Screenshot\\" + yearmonth + "\\" + date + "_" + date2 + ".jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
 
             if(dzwiek == "1")
             {
@@ -405,7 +405,7 @@ namespace ScreenCap
             {
                 Directory.CreateDirectory(Zdjecia + "Screenshot\\" + yearmonth);
             }
-            bitmap.Save(Zdjecia + "Screenshot\\" + yearmonth + "\\" + date + "_" + date2 + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+            bitmap.Save(Path.GetFullPath(Zdjecia + "Screenshot\\" + yearmonth + "\\" + date + "_" + date2 + ".jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
             if (dzwiek == "1")
             {
                 System.Media.SoundPlayer player = new System.Media.SoundPlayer(lokalny + "shotsound.wav");
@@ -439,6 +439,7 @@ namespace ScreenCap
                     listView_screeny.View = View.LargeIcon;
                     imageList_screemy.ImageSize = new Size(128, 64);
                     listView_screeny.LargeImageList = imageList_screemy;
+                    _ = imageList_screemy.Handle; //uchwyt przed dodaniem obrazków (Mono kopiuje je dopiero, gdy istnieje)
                     int i = 0;
                     foreach (FileInfo img in nazwa.GetFiles())
                     {
@@ -471,6 +472,7 @@ namespace ScreenCap
                     listView_screeny.View = View.LargeIcon;
                     imageList_screemy.ImageSize = new Size(128, 64);
                     listView_screeny.LargeImageList = imageList_screemy;
+                    _ = imageList_screemy.Handle; //uchwyt przed dodaniem obrazków (Mono kopiuje je dopiero, gdy istnieje)
                     int i = 0;
                     foreach (FileInfo img in nazwa.GetFiles())
                     {
@@ -529,7 +531,7 @@ namespace ScreenCap
                 if (listView_screeny.SelectedItems.Count > 0)
                 {
                     ListViewItem lstItem = this.listView_screeny.SelectedItems[0];
-                    Bitmap bmp = new Bitmap(Zdjecia + "Screenshot\\" + wybrana_data + "\\" + lstItem.Tag.ToString());
+                    Bitmap bmp = new Bitmap(Path.GetFullPath(Zdjecia + "Screenshot\\" + wybrana_data + "\\" + lstItem.Tag.ToString()));
                     pictureBox_screen.Image = bmp;
                 }
             }
@@ -538,7 +540,7 @@ namespace ScreenCap
                 if (listView_screeny.SelectedItems.Count > 0)
                 {
                     ListViewItem lstItem = this.listView_screeny.SelectedItems[0];
-                    Bitmap bmp = new Bitmap(Zdjecia + "Screenshot\\" + date2 + "\\" + lstItem.Tag.ToString());
+                    Bitmap bmp = new Bitmap(Path.GetFullPath(Zdjecia + "Screenshot\\" + date2 + "\\" + lstItem.Tag.ToString()));
                     pictureBox_screen.Image = bmp;
                 }
             }
@@ -1149,7 +1151,7 @@ namespace ScreenCap
         private void backgroundWorker_upload_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             pictureBox_screen.SizeMode = PictureBoxSizeMode.Zoom;
-            pictureBox_screen.Image = Image.FromFile(e.Result.ToString());
+            pictureBox_screen.Image = Image.FromFile(Path.GetFullPath(e.Result.ToString()));
         }
 
         private void ScreenCap_Shown(object sender, EventArgs e)
