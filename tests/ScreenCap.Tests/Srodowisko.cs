@@ -72,6 +72,9 @@ namespace ScreenCap.Tests
                 Okno.Close();
                 Okno.Dispose();
             }
+            // Zdarzenia SnippingTool są statyczne: zamknięte okno nie może ich już dostawać.
+            foreach (string zdarzenie in new[] { "AreaSelected", "Cancel" })
+                typeof(SnippingTool).GetField(zdarzenie, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             timer.Dispose();
             Application.ThreadException -= Wyjatek;
             Application.DoEvents();
