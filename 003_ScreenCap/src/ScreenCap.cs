@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Specialized;
 using System.ComponentModel;
+using System.Configuration;
 using System.Data.Common;
 using System.Data.SQLite;
 using System.Diagnostics;
@@ -30,7 +31,7 @@ namespace ScreenCap
         int upload;
         int dostepna_aktualiacja;
         const string nazwa_programu = "Screen Cap";
-        const string ftp = "https://maker.example/download/screencap/";
+        string ftp = ConfigurationManager.AppSettings["serwer_aktualizacji"];
         const string wersja_aktualna = "wersja.txt";
 
         string upload_zewnetrzny;
@@ -825,7 +826,7 @@ namespace ScreenCap
                                     }
                                 };
 
-                                var response = client.UploadValues("https://api.imgur.com/3/upload.xml", values);
+                                var response = client.UploadValues(ConfigurationManager.AppSettings["serwer_zdjec"], values);
 
                                 var image_response = XDocument.Load(new MemoryStream(response));
                                 string imageUrl = (string)image_response.Root.Element("link");
@@ -882,7 +883,7 @@ namespace ScreenCap
                                     }
                                 };
 
-                                var response = client.UploadValues("https://api.imgur.com/3/upload.xml", values);
+                                var response = client.UploadValues(ConfigurationManager.AppSettings["serwer_zdjec"], values);
 
                                 var image_response = XDocument.Load(new MemoryStream(response));
                                 string imageUrl = (string)image_response.Root.Element("link");
@@ -982,6 +983,7 @@ namespace ScreenCap
                 WebClient webClient = new WebClient();
                 var progReader = new StreamReader(webClient.OpenRead(ftp + wersja_aktualna));
                 string wersja_ = progReader.ReadToEnd();
+                progReader.Close();
 
                 if(wersja_ != wersja)
                 {
@@ -1094,7 +1096,7 @@ namespace ScreenCap
                                     "image", Convert.ToBase64String(File.ReadAllBytes(Zdjecia + "Screenshot\\" + yearmonth + "\\" + date + "_" + date2 + ".jpg"))
                                 }
                             };
-                        var response = client.UploadValues("https://api.imgur.com/3/upload.xml", values);
+                        var response = client.UploadValues(ConfigurationManager.AppSettings["serwer_zdjec"], values);
 
                     var image_response = XDocument.Load(new MemoryStream(response));
 

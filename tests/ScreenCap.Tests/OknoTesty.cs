@@ -8,20 +8,6 @@ namespace ScreenCap.Tests
 {
     public class OknoTesty
     {
-        private static void Przeciagnij(Control kontrolka, Point od, Point doPunktu)
-        {
-            Wywolaj(kontrolka, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, od.X, od.Y, 0));
-            Wywolaj(kontrolka, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, doPunktu.X, doPunktu.Y, 0));
-            Wywolaj(kontrolka, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, doPunktu.X, doPunktu.Y, 0));
-            Application.DoEvents();
-        }
-
-        private static SnippingTool Wycinanie()
-        {
-            Application.DoEvents();
-            return Application.OpenForms.OfType<SnippingTool>().Single();
-        }
-
         [Fact]
         public void Wycinek_zapisuje_zaznaczony_obszar_a_Esc_go_anuluje()
         {

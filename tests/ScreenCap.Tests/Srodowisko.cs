@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -59,22 +61,67 @@ namespace ScreenCap.Tests
             return Okno;
         }
 
+        /// <summary>
+        /// Wykonuje zapytanie na data.db (tworzonej ze schematu data.sql, gdy jej nie ma) z wartościami @p0, @p1...
+        /// </summary>
+        public object Baza(string sql, params object[] wartosci)
+        {
+            string baza = Path.Combine(AppData, "data.db");
+            bool nowa = !File.Exists(baza);
+            Directory.CreateDirectory(AppData);
+            using (var polaczenie = new SQLiteConnection("Data Source=" + baza))
+            {
+                polaczenie.Open();
+                SQLiteCommand cmd = polaczenie.CreateCommand();
+                if (nowa)
+                {
+                    cmd.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.sql"));
+                    cmd.ExecuteNonQuery();
+                }
+                cmd.CommandText = sql;
+                for (int i = 0; i < wartosci.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, wartosci[i]);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        public void Ustaw(string kolumna, string wartosc)
+        {
+            Baza("UPDATE ustawienia SET " + kolumna + " = @p0 WHERE id = 1", wartosc);
+        }
+
+        public static void CzekajNaWysylanie(ScreenCap okno)
+        {
+            var wysylanie = (System.ComponentModel.BackgroundWorker)Pole(okno, "backgroundWorker_upload");
+            for (int i = 0; i < 20 || wysylanie.IsBusy; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
         public string[] Zdjecia()
         {
             return Directory.Exists(Miesiac) ? Directory.GetFiles(Miesiac, "*.jpg") : new string[0];
         }
 
-        public void Dispose()
+        public void Zamknij()
         {
             if (Okno != null)
             {
                 UstawPole(Okno, "zminimalizuj", "0");
                 Okno.Close();
                 Okno.Dispose();
+                Okno = null;
             }
             // Zdarzenia SnippingTool są statyczne: zamknięte okno nie może ich już dostawać.
             foreach (string zdarzenie in new[] { "AreaSelected", "Cancel" })
                 typeof(SnippingTool).GetField(zdarzenie, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+        }
+
+        public void Dispose()
+        {
+            Zamknij();
             timer.Dispose();
             Application.ThreadException -= Wyjatek;
             Application.DoEvents();
@@ -90,6 +137,20 @@ namespace ScreenCap.Tests
         {
             Wywolaj(obiekt, metoda, obiekt, EventArgs.Empty);
             Application.DoEvents();
+        }
+
+        public static void Przeciagnij(Control kontrolka, Point od, Point doPunktu)
+        {
+            Wywolaj(kontrolka, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, od.X, od.Y, 0));
+            Wywolaj(kontrolka, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, doPunktu.X, doPunktu.Y, 0));
+            Wywolaj(kontrolka, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, doPunktu.X, doPunktu.Y, 0));
+            Application.DoEvents();
+        }
+
+        public static SnippingTool Wycinanie()
+        {
+            Application.DoEvents();
+            return Application.OpenForms.OfType<SnippingTool>().Single();
         }
 
         public static object Pole(object obiekt, string nazwa)
