@@ -296,7 +296,11 @@ namespace ScreenCap
 
         private void button_update_Click(object sender, EventArgs e)
         {
-
+            ScreenCap frm = Application.OpenForms.OfType<ScreenCap>().FirstOrDefault();
+            if (frm != null)
+            {
+                frm.SprawdzAktualizacje();
+            }
         }
 
         /// <summary>

@@ -976,7 +976,7 @@ namespace ScreenCap
 
         
 
-        private void SprawdzAktualizacje()
+        public void SprawdzAktualizacje()
         {
             try
             {
