@@ -19,4 +19,7 @@ trap 'kill $serwer 2>/dev/null || true' EXIT
 export PATH="$PWD/stubs:$PATH"
 export ZASTEPNIKI_LOG="${ZASTEPNIKI_LOG:-${TMPDIR:-/tmp}/screencap-powloka.log}"
 export MONO_IOMAP=all
-mono "$wyjscie/ScreenCap.exe" "$@"
+# Mono podaje nazwę cudzego procesu po pliku programu uruchomieniowego: kopia mono o nazwie
+# ScreenCap sprawia, że kopie programu widzą się po nazwie, jak w Windows (jedna kopia naraz).
+[ "$wyjscie/ScreenCap" -nt "$(readlink -f "$(command -v mono)")" ] || cp "$(readlink -f "$(command -v mono)")" "$wyjscie/ScreenCap"
+"$wyjscie/ScreenCap" "$wyjscie/ScreenCap.exe" "$@"
