@@ -1,6 +1,5 @@
 using System.Data.SQLite;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -11,13 +10,6 @@ namespace ScreenCap.Tests
 {
     public class GaleriaTesty
     {
-        private static void ZapiszObraz(string plik, int szerokosc, int wysokosc)
-        {
-            Directory.CreateDirectory(Path.GetDirectoryName(plik));
-            using (var obraz = new Bitmap(szerokosc, wysokosc))
-                obraz.Save(plik, ImageFormat.Jpeg);
-        }
-
         private static string[] Pozycje(ScreenCap okno)
         {
             return ((ListView)Pole(okno, "listView_screeny")).Items.Cast<ListViewItem>().Select(p => p.Text).OrderBy(p => p).ToArray();

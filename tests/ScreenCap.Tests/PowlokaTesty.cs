@@ -1,6 +1,4 @@
 using System;
-using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -17,9 +15,7 @@ namespace ScreenCap.Tests
             {
                 string log = Path.Combine(s.Katalog, "powloka.log");
                 Environment.SetEnvironmentVariable("ZASTEPNIKI_LOG", log);
-                Directory.CreateDirectory(s.Miesiac);
-                using (var obraz = new Bitmap(20, 10))
-                    obraz.Save(Path.Combine(s.Miesiac, "a.jpg"), ImageFormat.Jpeg);
+                ZapiszObraz(Path.Combine(s.Miesiac, "a.jpg"), 20, 10);
                 ScreenCap okno = s.Otworz();
                 ((ListView)Pole(okno, "listView_screeny")).Items[0].Selected = true;
 

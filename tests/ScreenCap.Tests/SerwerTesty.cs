@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -38,9 +37,7 @@ namespace ScreenCap.Tests
                 s.Ustaw("serwer", serwer);
                 s.Ustaw("api", api);
                 s.Ustaw("kopiuj_schowek", "1");
-                Directory.CreateDirectory(s.Miesiac);
-                using (var obraz = new Bitmap(30, 20))
-                    obraz.Save(Path.Combine(s.Miesiac, "a.jpg"), ImageFormat.Jpeg);
+                ZapiszObraz(Path.Combine(s.Miesiac, "a.jpg"), 30, 20);
                 ScreenCap okno = s.Otworz();
                 Assert.Equal(identyfikator, Pole(okno, "clientID"));
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
@@ -126,6 +127,13 @@ namespace ScreenCap.Tests
             Application.ThreadException -= Wyjatek;
             Application.DoEvents();
             Directory.Delete(Katalog, true);
+        }
+
+        public static void ZapiszObraz(string plik, int szerokosc, int wysokosc)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(plik));
+            using (var obraz = new Bitmap(szerokosc, wysokosc))
+                obraz.Save(plik, ImageFormat.Jpeg);
         }
 
         public static object Wywolaj(object obiekt, string metoda, params object[] argumenty)
