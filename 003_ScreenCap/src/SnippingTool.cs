@@ -72,8 +72,8 @@ namespace ScreenCap
         {
             base.OnMouseUp(e);
             if (!zaznaczanie || e.Button != MouseButtons.Left) return;
-            zaznaczanie = false;
             OnMouseMove(new MouseEventArgs(MouseButtons.None, 0, e.X, e.Y, 0));
+            zaznaczanie = false;
             Rectangle wybrany = Rectangle.Intersect(zaznaczenie, ClientRectangle);
             if (wybrany.Width <= 0 || wybrany.Height <= 0)
             {
