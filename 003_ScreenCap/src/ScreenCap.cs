@@ -61,7 +61,9 @@ namespace ScreenCap
             if (Process.GetProcessesByName(Process.GetCurrentProcess().ProcessName).Length > 1)
             {
                 MessageBox.Show("Program jest już uruchomiony", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                notifyIcon.Dispose();
                 System.Windows.Forms.Application.Exit();
+                return;
             }
 
             if (!Directory.Exists(Zdjecia + "Screenshot"))
@@ -1063,6 +1065,7 @@ namespace ScreenCap
             {
 
             }
+            notifyIcon.Dispose();
             Environment.Exit(0);
         }
 
