@@ -169,8 +169,9 @@ namespace ScreenCap
                 dzwiek = "0";
             }
 
-            // Nothing is written unless both hotkey boxes are non-empty.
-            if (textBox_skrot_caly.Text != "" && textBox_skrot_wycinek.Text != "")
+            // Nothing is written unless both hotkey boxes hold a key: not empty and not "...", the
+            // mark of a box still waiting for one.
+            if (textBox_skrot_caly.Text != "" && textBox_skrot_wycinek.Text != "" && textBox_skrot_caly.Text != "..." && textBox_skrot_wycinek.Text != "...")
             {
                 try
                 {

@@ -96,7 +96,7 @@ namespace ScreenCap.Tests
                 string przed = Wiersz(s);
                 using (Opcje opcje = OtworzOpcje())
                 {
-                    Kontrolka<TextBox>(opcje, "textBox_skrot_wycinek").Text = "";
+                    Klik(opcje, "textBox_skrot_wycinek_Click");
                     Kontrolka<CheckBox>(opcje, "checkBox_auto_copy").Checked = true;
                     Klik(opcje, "button_zapisz_Click");
                     Assert.StartsWith("Należy ustawić oba skróty", Assert.Single(s.Komunikaty));
