@@ -59,8 +59,15 @@ namespace KlawiszGlobalnyCaly
 
         ~GlobalHotkey_caly()
         {
-            // Runs on the finalizer thread, and a failed unregister throws from here.
-            Unregister_caly();
+            // Runs on the finalizer thread, often after the window is gone, where the unregister can
+            // fail; an exception thrown from here would end the whole process, so it is dropped.
+            try
+            {
+                Unregister_caly();
+            }
+            catch (GlobalHotkeyException_caly)
+            {
+            }
         }
 
         public sealed override int GetHashCode()

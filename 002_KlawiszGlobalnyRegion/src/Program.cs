@@ -254,7 +254,15 @@ namespace KlawiszGlobalnyRegion
         /// </summary>
         ~GlobalHotkey()
         {
-            this.Unregister();
+            // Runs on the finalizer thread, often after the window is gone, where the unregister can
+            // fail; an exception thrown from here would end the whole process, so it is dropped.
+            try
+            {
+                this.Unregister();
+            }
+            catch (GlobalHotkeyException)
+            {
+            }
         }
 
         /// <summary>

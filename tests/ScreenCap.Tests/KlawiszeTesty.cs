@@ -1,4 +1,6 @@
 using System;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using KlawiszGlobalnyCaly;
 using KlawiszGlobalnyRegion;
@@ -38,6 +40,27 @@ namespace ScreenCap.Tests
                 region.Unregister();
                 region.Dispose();
                 region.Dispose();
+            }
+        }
+
+        [DllImport("user32.dll")]
+        private static extern bool UnregisterHotKey(IntPtr hWnd, int id);
+
+        [Fact]
+        public void Finalizator_nie_rzuca_gdy_skrot_jest_juz_zwolniony()
+        {
+            using (var okno = new Form())
+            {
+                var caly = new GlobalHotkey_caly(Modifiers_caly.NoMod, Keys.F6, okno, true);
+                var region = new GlobalHotkey(Modifiers.NoMod, Keys.F7, okno, true);
+                // Jak po zniszczeniu okna: skróty są już zwolnione, więc wyrejestrowanie w finalizatorze się nie udaje.
+                Assert.True(UnregisterHotKey(okno.Handle, caly.Id_caly));
+                Assert.True(UnregisterHotKey(okno.Handle, region.Id));
+                foreach (object skrot in new object[] { caly, region })
+                {
+                    GC.SuppressFinalize(skrot);
+                    skrot.GetType().GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(skrot, null);
+                }
             }
         }
 
