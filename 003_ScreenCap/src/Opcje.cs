@@ -78,6 +78,8 @@ namespace ScreenCap
                    api = (string)reader["api"];
 
                 }
+                reader.Close();
+                cmd.Dispose();
             }
             catch (Exception ex)
             {
@@ -117,9 +119,9 @@ namespace ScreenCap
             {
                 // Set the index before the text. Changing it raises
                 // comboBox_serwer_SelectedIndexChanged, which empties textBox_api, so the key has
-                // to be filled in afterwards.
+                // to be filled in afterwards. An empty key is stored as "0" and shown empty again.
                 comboBox_serwer.SelectedIndex = 1;
-                textBox_api.Text = api;
+                textBox_api.Text = api == "0" ? "" : api;
             }
 
             // The Tag holds the sound state, not the Image. Both the toggle and the save compare
@@ -240,8 +242,9 @@ namespace ScreenCap
         }
 
         /// <summary>
-        /// KeyDown already clears the capture flag for every key it sees, so this handler only acts
-        /// on a key that arrives as KeyUp alone. Keys.Snapshot is the only key accepted here.
+        /// KeyDown runs this handler for its key before it clears the capture flag, so the
+        /// same-key checks below cover keys taken there too. Of a key that arrives as KeyUp alone,
+        /// Keys.Snapshot is the only one accepted here.
         /// </summary>
         private void Opcje_KeyUp(object sender, KeyEventArgs e)
         {
@@ -256,8 +259,8 @@ namespace ScreenCap
                     button_zapisz.Focus();
                 }
 
-                // This check runs after a Keys.Snapshot capture. If both boxes would hold the same
-                // key, the box just set goes back to "...".
+                // This check runs after a capture here or in KeyDown. If both boxes would hold the
+                // same key, the box just set goes back to "...".
                 if (textBox_skrot_caly.Text == textBox_skrot_wycinek.Text)
                 {
                     MessageBox.Show("Pełny zrzut ekranu nie może mieć przypisanego tego samego klawisza co wycinek", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -315,6 +318,7 @@ namespace ScreenCap
             {
                 wcisniety_klawisz = e.KeyCode.ToString(); ;
                 textBox_skrot_caly.Text = wcisniety_klawisz;
+                Opcje_KeyUp(sender, e); //ten sam klawisz co wycinek: komunikat i "..."
                 caly_zrzut = 0;
 
                 wcisniety_klawisz = "";
@@ -326,6 +330,7 @@ namespace ScreenCap
             {
                 wcisniety_klawisz = e.KeyCode.ToString(); ;
                 textBox_skrot_wycinek.Text = wcisniety_klawisz;
+                Opcje_KeyUp(sender, e); //ten sam klawisz co pełny zrzut: komunikat i "..."
                 wycinek = 0;
                 wcisniety_klawisz = "";
                 button_zapisz.Focus();
