@@ -178,11 +178,13 @@ namespace ScreenCap
             {
                 RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
                 rk.SetValue(nazwa_programu, Application.ExecutablePath);
+                rk.Close();
             }
             else
             {
                 RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
                 rk.DeleteValue(nazwa_programu, false);
+                rk.Close();
             }
 
             if (skin == "0")
@@ -258,7 +260,7 @@ namespace ScreenCap
 
         Keys GetKey(IntPtr LParam)
         {
-            return (Keys)((int)LParam >> 16);
+            return (Keys)((int)LParam.ToInt64() >> 16);
         }
 
         protected override void WndProc(ref Message m)
@@ -400,6 +402,7 @@ namespace ScreenCap
             Bitmap bitmap = new Bitmap(Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height);
             Graphics g = Graphics.FromImage(bitmap);
             g.CopyFromScreen(0, 0, 0, 0, bitmap.Size);
+            g.Dispose();
             string yearmonth = DateTime.Now.ToString("MM-yyyy");
             string date = DateTime.Now.ToString("dd.MM.yyyy");
             string date2 = DateTime.Now.ToString("HH-mm-ss");
@@ -426,6 +429,7 @@ namespace ScreenCap
             else
             {
                 WczytajZdjecia();
+                bitmap.Dispose();
             }
         }
         #endregion
@@ -446,7 +450,15 @@ namespace ScreenCap
                     int i = 0;
                     foreach (FileInfo img in nazwa.GetFiles())
                     {
-                        Image image = Image.FromFile(img.FullName);
+                        Image image;
+                        try
+                        {
+                            image = Image.FromFile(img.FullName);
+                        }
+                        catch
+                        {
+                            continue; //plik, który nie jest obrazkiem (np. Thumbs.db), nie trafia na listę
+                        }
                         imageList_screemy.Images.Add(image);
                         image.Dispose();
                         ListViewItem list = new ListViewItem(img.Name)
@@ -460,7 +472,7 @@ namespace ScreenCap
                 }
                 catch (Exception e2)
                 {
-                    Clipboard.SetText(e2.Message + Environment.NewLine + Zdjecia + "Screenshot\\" + wybrana_data + "\\");
+                    MessageBox.Show(e2.Message + Environment.NewLine + Zdjecia + "Screenshot\\" + wybrana_data + "\\");
                 }
             }
             else
@@ -479,7 +491,15 @@ namespace ScreenCap
                     int i = 0;
                     foreach (FileInfo img in nazwa.GetFiles())
                     {
-                        Image image = Image.FromFile(img.FullName);
+                        Image image;
+                        try
+                        {
+                            image = Image.FromFile(img.FullName);
+                        }
+                        catch
+                        {
+                            continue; //plik, który nie jest obrazkiem (np. Thumbs.db), nie trafia na listę
+                        }
                         imageList_screemy.Images.Add(image);
                         image.Dispose();
                         ListViewItem list = new ListViewItem(img.Name)
@@ -535,6 +555,7 @@ namespace ScreenCap
                 {
                     ListViewItem lstItem = this.listView_screeny.SelectedItems[0];
                     Bitmap bmp = new Bitmap(Path.GetFullPath(Zdjecia + "Screenshot\\" + wybrana_data + "\\" + lstItem.Tag.ToString()));
+                    pictureBox_screen.Image?.Dispose();
                     pictureBox_screen.Image = bmp;
                 }
             }
@@ -544,6 +565,7 @@ namespace ScreenCap
                 {
                     ListViewItem lstItem = this.listView_screeny.SelectedItems[0];
                     Bitmap bmp = new Bitmap(Path.GetFullPath(Zdjecia + "Screenshot\\" + date2 + "\\" + lstItem.Tag.ToString()));
+                    pictureBox_screen.Image?.Dispose();
                     pictureBox_screen.Image = bmp;
                 }
             }
@@ -986,6 +1008,7 @@ namespace ScreenCap
                 var progReader = new StreamReader(webClient.OpenRead(ftp + wersja_aktualna));
                 string wersja_ = progReader.ReadToEnd();
                 progReader.Close();
+                webClient.Dispose();
 
                 if(wersja_ != wersja)
                 {
@@ -1037,14 +1060,13 @@ namespace ScreenCap
                     {
                         client.DownloadFile(ftp + "Screen Cap.msi", appdata + "Screen Cap.msi");
                     }
-
-                    Process p = new Process();
-                    p.StartInfo.FileName = appdata + "Screen Cap.msi";
-                    p.Start();
-
-                    ZamknijAplikacje();
-
                 }
+
+                Process p = new Process();
+                p.StartInfo.FileName = appdata + "Screen Cap.msi";
+                p.Start();
+
+                ZamknijAplikacje();
             }
             catch(Exception e2)
             {

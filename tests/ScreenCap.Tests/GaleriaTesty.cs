@@ -59,10 +59,13 @@ namespace ScreenCap.Tests
                 Assert.Equal(new[] { "a.jpg", "b.jpg" }, Pozycje(okno));
 
                 Zaznacz(okno, "a.jpg");
-                Assert.Equal(new Size(40, 30), ((PictureBox)Pole(okno, "pictureBox_screen")).Image.Size);
+                Image poprzedni = ((PictureBox)Pole(okno, "pictureBox_screen")).Image;
+                Assert.Equal(new Size(40, 30), poprzedni.Size);
                 Assert.Equal("http://adres/a.jpg", ((TextBox)Pole(okno, "textBox_url")).Text);
                 Zaznacz(okno, "b.jpg");
                 Assert.Equal(new Size(20, 10), ((PictureBox)Pole(okno, "pictureBox_screen")).Image.Size);
+                // Poprzedni podgląd jest zwolniony (nie trzyma już pliku a.jpg).
+                Assert.Throws<System.ArgumentException>(() => poprzedni.Size);
                 Assert.Equal("", ((TextBox)Pole(okno, "textBox_url")).Text);
                 Assert.Empty(s.Komunikaty);
             }

@@ -115,7 +115,7 @@ namespace ScreenCap.Tests
         }
 
         [Fact]
-        public void Klik_w_nowa_wersje_robi_kopie_bazy_i_pobiera_instalator_a_start_przywraca_kopie()
+        public void Klik_w_nowa_wersje_robi_kopie_bazy_pobiera_i_uruchamia_instalator_a_start_przywraca_kopie()
         {
             using (var s = new Srodowisko())
             using (var zastepnik = new SerwerZastepczy("9.9.9"))
@@ -127,13 +127,15 @@ namespace ScreenCap.Tests
                 Klik(okno, "label_update_info_Click");
                 Assert.Equal("instalator", File.ReadAllText(Path.Combine(s.AppData, "Screen Cap.msi")));
                 Assert.True(File.Exists(Path.Combine(s.AppData, "data_bak.db")));
+                // Pobrany instalator jest uruchamiany; tu (Mono, README) ta próba kończy się komunikatem błędu.
+                Assert.Single(s.Komunikaty);
                 s.Ustaw("przycisk_caly", "F7");
                 s.Zamknij();
 
                 s.Otworz();
                 Assert.False(File.Exists(Path.Combine(s.AppData, "data_bak.db")));
                 Assert.Equal("F9", Pole(s.Okno, "przycisk_caly"));
-                Assert.Empty(s.Komunikaty);
+                Assert.Single(s.Komunikaty);
             }
         }
     }
